@@ -59,7 +59,7 @@ namespace PhoenixCards.GUI
             this.tsMenu_Supprimer.Enabled = false;
             this.btn_AddPrescription.Enabled = false;
             this.ts_Menu.Visible = Options.Instance.PataMenu.SeekCancelVisible;
-            this.tsMenu_SeekCancel.Checked = Options.Instance.PataMenu.PageStyleVisible;
+            this.tsMenu_SeekCancel.Checked = Options.Instance.PataMenu.SeekCancelVisible;
             this.tsMenu_Options.Visible = Options.Instance.OptionsMenuVisible;
             this.tssl_HasRdv.BackColor = SystemColors.Control;
             this.tssl_HasRdv.Text = "";
@@ -1074,6 +1074,14 @@ namespace PhoenixCards.GUI
 
         protected void SetTabs()
         {
+            this.tc_General.TabPages.Clear();
+            for ( int _i = 0; _i < this.vTabPage.Count; _i++ )
+            {
+                if ( Options.Instance.PataMenu.TabsVisible[ _i ] )
+                {
+                    this.tc_General.TabPages.Add( this.vTabPage[ _i ] );
+                }
+            }
         }
 
         protected void SetIconMenus()
