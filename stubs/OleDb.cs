@@ -100,6 +100,7 @@ namespace System.Data.OleDb
                 _Command.CommandText = "SELECT Params, Sql FROM SavedQuery WHERE Name = ?";
                 _Command.Parameters.Add( new SqliteParameter { Value = this.CommandText } );
                 string[] _Names;
+                string _Query;
                 using ( var _Reader = _Command.ExecuteReader() )
                 {
                     if ( !_Reader.Read() )
@@ -108,9 +109,10 @@ namespace System.Data.OleDb
                     }
 
                     _Names = _Reader.GetString( 0 ).Split( new[] { ',' }, StringSplitOptions.RemoveEmptyEntries );
-                    _Command.CommandText = _Reader.GetString( 1 );
+                    _Query = _Reader.GetString( 1 );
                 }
 
+                _Command.CommandText = _Query;
                 _Command.Parameters.Clear();
                 for ( int _i = 0; _i < _Names.Length; _i++ )
                 {

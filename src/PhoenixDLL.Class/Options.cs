@@ -38,7 +38,7 @@ namespace PhoenixDLL.Class
         public bool OptionsMenuVisible { get; set; } = true;
 
         /// <summary>
-        ///     The settings of this program's window; setting it saves the options.
+        ///     The settings of this program's window; setting it saves the options in use.
         /// </summary>
         public PataMenuSetting PataMenu
         {
@@ -49,7 +49,10 @@ namespace PhoenixDLL.Class
             set
             {
                 this.vPataMenu = value;
-                this.Save();
+                if ( vInstance == this )
+                {
+                    this.Save();
+                }
             }
         }
 
