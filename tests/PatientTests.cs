@@ -1,7 +1,10 @@
 namespace PhoenixCards.Tests
 {
     using System;
+    using System.Data;
+    using System.Linq;
     using System.Windows.Forms;
+    using PhoenixDLL.Class.Managers;
     using Xunit;
     using static Ui;
 
@@ -136,6 +139,120 @@ namespace PhoenixCards.Tests
                 _Card.SelectionStart = 2;
                 Click( _Main, "tsb_AddAge" );
                 Assert.Equal( "AB\r\nAge: 30 ans 2 mois", _Card.Text );
+            } );
+        }
+    
+        [Fact]
+        public void AddedPatientIsStoredWithTheChosenDoctorMutuelleAndReputation()
+        {
+            Run( () =>
+            {
+                Sql( "INSERT INTO Medecin (Nom, Prenom) VALUES ('House', 'Gregory')" );
+                Sql( "INSERT INTO Reputation (Nom) VALUES ('Bonne')" );
+                var _Main = Start();
+                Expect( _f =>
+                {
+                    Get<TextBox>( _f, "Nom" ).Text = "Curie";
+                    Get<TextBox>( _f, "Prénom" ).Text = "Marie";
+                    Get<DateTimePicker>( _f, "Date de naissance" ).Checked = true;
+                    Get<DateTimePicker>( _f, "Date de naissance" ).Value = new DateTime( 1967, 11, 7 );
+                    Get<Control>( _f, "Médecin" ).Controls.OfType<Button>().Single().PerformClick();
+                    Get<Control>( _f, "Mutuelle" ).Controls.OfType<Button>().Single().PerformClick();
+                    Get<Control>( _f, "Réputation" ).Controls.OfType<Button>().Single().PerformClick();
+                    Button( _f, "OK" ).PerformClick();
+                }, Seek( "house" ), _Mutuelles =>
+                {
+                    Button( _Mutuelles, "Ajouter..." ).PerformClick();
+                    Button( _Mutuelles, "OK" ).PerformClick();
+                }, _Add =>
+                {
+                    Get<TextBox>( _Add, "Nom" ).Text = "Solidaris";
+                    Button( _Add, "OK" ).PerformClick();
+                }, Seek( "bon" ) );
+                Click( _Main, "tsmi_AddPatient" );
+                var _Table = RecordManager.Query( "SELECT p.Nom, p.Prenom, p.DateNaissance, d.Nom AS Doctor, m.Nom AS Mutuelle, r.Nom AS Reputation FROM Patient p, Medecin d, Mutuelle m, Reputation r WHERE d.id_Medecin = p.id_Medecin AND m.id_Mutuelle = p.id_Mutuelle AND r.id_Reputation = p.id_Reputation" );
+                Assert.Equal( new object[] { "Curie", "Marie", new DateTime( 1967, 11, 7 ), "House", "Solidaris", "Bonne" }, _Table.Rows.Cast<DataRow>().Single().ItemArray );
+            } );
+        }
+
+        [Fact]
+        public void ModifyingAPatientSavesTheChangeAndNoDoctorClearsTheirs()
+        {
+            Run( () =>
+            {
+                Sql( "INSERT INTO Medecin (Nom, Prenom) VALUES ('House', 'Gregory')" );
+                int _ID = NewPatient( "Marie", "Curie" );
+                Sql( "UPDATE Patient SET id_Medecin = 1" );
+                var _Main = Start();
+                Expect( Seek( "curie" ), _f =>
+                {
+                    Assert.Equal( "Curie", Get<TextBox>( _f, "Nom" ).Text );
+                    Get<TextBox>( _f, "Nom" ).Text = "Sklodowska";
+                    Get<Control>( _f, "Médecin" ).Controls.OfType<Button>().Single().PerformClick();
+                    Button( _f, "OK" ).PerformClick();
+                }, _Doctors => Button( _Doctors, "Aucun médecin" ).PerformClick() );
+                Click( _Main, "tsMenu_ModPatient" );
+                Assert.Equal( "Sklodowska", Scalar( "SELECT Nom FROM Patient WHERE id_Patient = ?", _ID ) );
+                Assert.Equal( DBNull.Value, Scalar( "SELECT id_Medecin FROM Patient WHERE id_Patient = ?", _ID ) );
+            } );
+        }
+
+        [Fact]
+        public void OpenPatientIsModifiedFromTheStatusBarAndDeletedAfterYes()
+        {
+            Run( () =>
+            {
+                int _ID = NewPatient( "Marie", "Curie" );
+                var _Main = Start();
+                Open( _Main, "Curie" );
+                Expect( _f =>
+                {
+                    Get<TextBox>( _f, "Prénom" ).Text = "Maria";
+                    Button( _f, "OK" ).PerformClick();
+                } );
+                Field<ToolStripStatusLabel>( _Main, "tssl_Name" ).PerformClick();
+                Assert.Equal( "Maria Curie", Field<ToolStripStatusLabel>( _Main, "tssl_Name" ).Text );
+                Assert.Contains( DateTime.Today.ToShortDateString(), Field<ToolStripStatusLabel>( _Main, "tssl_Updated" ).Text );
+                Expect( Box( "No", "supprimer Maria Curie" ) );
+                Click( _Main, "tsMenu_Supprimer" );
+                Assert.Equal( 1, Scalar( "SELECT COUNT(*) FROM Patient" ) );
+                Expect( Box( "Yes", "supprimer Maria Curie" ) );
+                Click( _Main, "tsMenu_Supprimer" );
+                Assert.Equal( 0, Scalar( "SELECT COUNT(*) FROM Patient" ) );
+                Assert.Equal( "Session fermée", Field<ToolStripStatusLabel>( _Main, "tssl_Name" ).Text );
+                Assert.False( Field<ToolStripMenuItem>( _Main, "tsMenu_Modification" ).Enabled );
+            } );
+        }
+
+        [Fact]
+        public void IncompletePatientsLeaveTheListOnceCompleted()
+        {
+            Run( () =>
+            {
+                Sql( "INSERT INTO Medecin (Nom, Prenom) VALUES ('House', 'Gregory')" );
+                Sql( "INSERT INTO Mutuelle (Nom) VALUES ('Solidaris')" );
+                Sql( "INSERT INTO Reputation (Nom) VALUES ('Bonne')" );
+                NewPatient( "Marie", "Curie" );
+                NewPatient( "Louis", "Pasteur", new DateTime( 1950, 1, 1 ) );
+                Sql( "UPDATE Patient SET id_Medecin = 1, id_Mutuelle = 1, id_Reputation = 1" );
+                NewPatient( "Niels", "Bohr", new DateTime( 1950, 1, 1 ) );
+                Sql( "UPDATE Patient SET id_Medecin = 1, id_Mutuelle = 1 WHERE Nom = 'Bohr'" );
+                var _Main = Start();
+                Expect( _f =>
+                {
+                    var _List = Controls( _f ).OfType<ListBox>().Single();
+                    Assert.Equal( new[] { "Marie Curie", "Niels Bohr" }, _List.Items.Cast<object>().Select( _i => _i.ToString() ) );
+                    _List.SelectedIndex = 0;
+                    Expect( _Patient =>
+                    {
+                        Get<DateTimePicker>( _Patient, "Date de naissance" ).Checked = true;
+                        Button( _Patient, "OK" ).PerformClick();
+                    } );
+                    Button( _f, "Modifier..." ).PerformClick();
+                    Assert.Equal( new[] { "Niels Bohr" }, _List.Items.Cast<object>().Select( _i => _i.ToString() ) );
+                    _f.DialogResult = DialogResult.Cancel;
+                } );
+                Click( _Main, "tsm_ManagePatient" );
             } );
         }
     }

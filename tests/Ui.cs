@@ -81,7 +81,17 @@ namespace PhoenixCards.Tests
                     }
                     _Done.Set();
                 } );
-                Assert.True( _Done.Wait( TimeSpan.FromMinutes( 2 ) ), "test timed out" );
+                if ( !_Done.Wait( TimeSpan.FromSeconds( 40 ) ) )
+                {
+                    // A dialog nobody answers: close them all so that the next test can run.
+                    foreach ( var _Form in Application.OpenForms.Cast<Form>().ToList() )
+                    {
+                        _Form.BeginInvoke( new Action( () => _Form.DialogResult = DialogResult.Cancel ) );
+                    }
+
+                    _Done.Wait( TimeSpan.FromSeconds( 20 ) );
+                    throw new TimeoutException( "test timed out" );
+                }
             }
 
             if ( _Error != null )
@@ -297,15 +307,21 @@ namespace PhoenixCards.Tests
                 return;
             }
 
-            try
+            // The answer runs from the dialog's message loop, so that the timer still ticks for
+            // the dialogs it opens in turn.
+            var _Answer = vAnswers.Dequeue();
+            _Dialog.BeginInvoke( new Action( () =>
             {
-                vAnswers.Dequeue()( _Dialog );
-            }
-            catch ( Exception _Ex )
-            {
-                vUnexpected.Add( _Dialog.Text + ": " + _Ex.Message );
-                _Dialog.DialogResult = DialogResult.Cancel;
-            }
+                try
+                {
+                    _Answer( _Dialog );
+                }
+                catch ( Exception _Ex )
+                {
+                    vUnexpected.Add( _Dialog.Text + ": " + _Ex.Message );
+                    _Dialog.DialogResult = DialogResult.Cancel;
+                }
+            } ) );
         }
     }
 }
