@@ -293,6 +293,8 @@ namespace PhoenixCards.Tests
 
         private static void Answer()
         {
+            // A dialog shown again (a file dialog is) is a new question.
+            vAnswered.RemoveWhere( _f => !_f.Visible );
             var _Dialog = Application.OpenForms.Cast<Form>().LastOrDefault( _f => _f.Modal && _f.Visible && !vAnswered.Contains( _f ) );
             if ( _Dialog == null )
             {
