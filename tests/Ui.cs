@@ -114,12 +114,12 @@ namespace PhoenixCards.Tests
         /// <summary>
         ///     Answers a message box by its button, after checking its text.
         /// </summary>
-        public static Action<Form> Box( string button, string contains = "" )
+        public static Action<Form> Box( string button, params string[] contains )
         {
             return _Form =>
             {
                 var _Text = string.Join( " ", Controls( _Form ).Select( _c => _c.Text ) ) + " " + Reflect( _Form, "msgbox_text" );
-                Assert.Contains( contains, _Text );
+                Assert.All( contains, _c => Assert.Contains( _c, _Text ) );
                 Button( _Form, button ).PerformClick();
             };
         }
