@@ -1,6 +1,7 @@
 namespace PhoenixDLL.GUI
 {
     using System;
+    using System.Linq;
     using System.Windows.Forms;
     using Utils.Logs;
 
@@ -34,6 +35,18 @@ namespace PhoenixDLL.GUI
             this.MaximizeBox = false;
             this.ShowInTaskbar = false;
             this.btn_OK.Click += this.Click_OK;
+        }
+
+        protected override void OnLoad( EventArgs e )
+        {
+            // Where no row takes the spare height, an empty last row does.
+            if ( this.tlp_Fields.RowStyles.Cast<RowStyle>().All( _r => _r.SizeType != SizeType.Percent ) )
+            {
+                this.tlp_Fields.RowCount++;
+                this.tlp_Fields.RowStyles.Add( new RowStyle( SizeType.Percent, 100F ) );
+            }
+
+            base.OnLoad( e );
         }
 
         /// <summary>
