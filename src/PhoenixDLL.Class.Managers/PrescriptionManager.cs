@@ -20,7 +20,7 @@ namespace PhoenixDLL.Class.Managers
         /// <summary>
         ///     The drug's name, as read.
         /// </summary>
-        public string DrugName { get; set; } = "";
+        public string DrugName { get; private set; } = "";
 
         public DateTime Date { get; set; } = DateTime.Today;
 

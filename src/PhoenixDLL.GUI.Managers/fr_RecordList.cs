@@ -11,7 +11,7 @@ namespace PhoenixDLL.GUI.Managers
     /// </summary>
     public abstract class fr_RecordList<TItem, TForm> : fr_Dialog where TItem : RecordManager, new() where TForm : fr_RecordManager<TItem>, new()
     {
-        public readonly ListBox lb_Records = new ListBox { IntegralHeight = false };
+        protected readonly ListBox lb_Records = new ListBox { IntegralHeight = false };
 
         protected fr_RecordList()
         {

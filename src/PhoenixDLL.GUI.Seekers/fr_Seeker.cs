@@ -13,9 +13,9 @@ namespace PhoenixDLL.GUI.Seekers
     /// </summary>
     public class fr_Seeker<TItem> : fr_Dialog where TItem : RecordManager, new()
     {
-        public readonly TextBox tb_Seek = new TextBox();
+        protected readonly TextBox tb_Seek = new TextBox();
 
-        public readonly ListBox lb_Result = new ListBox { IntegralHeight = false };
+        protected readonly ListBox lb_Result = new ListBox { IntegralHeight = false };
 
         private readonly string[] vColumns;
 

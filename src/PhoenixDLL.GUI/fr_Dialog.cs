@@ -11,9 +11,9 @@ namespace PhoenixDLL.GUI
     /// </summary>
     public class fr_Dialog : Form
     {
-        public readonly Button btn_OK = new Button { Name = "btn_OK", Text = "OK" };
+        protected readonly Button btn_OK = new Button { Name = "btn_OK", Text = "OK" };
 
-        public readonly Button btn_Cancel = new Button { Name = "btn_Cancel", Text = "Annuler", DialogResult = DialogResult.Cancel };
+        protected readonly Button btn_Cancel = new Button { Name = "btn_Cancel", Text = "Annuler", DialogResult = DialogResult.Cancel };
 
         protected readonly TableLayoutPanel tlp_Fields = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
 
@@ -110,7 +110,7 @@ namespace PhoenixDLL.GUI
     /// </summary>
     public class Chooser<TItem> : TableLayoutPanel where TItem : Class.Managers.RecordManager, new()
     {
-        public readonly Button btn_Choose = new Button { Text = "...", Width = 30 };
+        private readonly Button btn_Choose = new Button { Text = "...", Width = 30 };
 
         private readonly TextBox tb_Name = new TextBox { ReadOnly = true, Dock = DockStyle.Fill };
 

@@ -11,7 +11,7 @@ namespace PhoenixDLL.GUI
     /// </summary>
     public class fr_Meetings : fr_Dialog
     {
-        public readonly DataGridView dgv_Meetings = new DataGridView
+        protected readonly DataGridView dgv_Meetings = new DataGridView
         {
             AllowUserToAddRows = false,
             AllowUserToDeleteRows = false,
