@@ -9,7 +9,7 @@ namespace PhoenixCards
     {
         /// <summary>
         ///     Opens the MDI parent whose menu bar takes fr_Main's menus, and fr_Main maximized in
-        ///     it with today's appointments. Closing fr_Main ends the program.
+        ///     it with the appointments set that fr_Today fills. Closing fr_Main ends the program.
         /// </summary>
         [STAThread]
         public static void Main()
@@ -24,9 +24,7 @@ namespace PhoenixCards
         {
             var _Parent = new Form { IsMdiContainer = true, Text = "Phoenix", MainMenuStrip = new MenuStrip(), Size = new System.Drawing.Size( 900, 650 ) };
             _Parent.Controls.Add( _Parent.MainMenuStrip );
-            var _MeetingSet = new MeetingSet();
-            _MeetingSet.Load();
-            var _Main = new fr_Main { MdiParent = _Parent, WindowState = FormWindowState.Maximized, MeetingSet = _MeetingSet };
+            var _Main = new fr_Main { MdiParent = _Parent, WindowState = FormWindowState.Maximized, MeetingSet = new MeetingSet() };
             _Main.FormClosed += ( _s, _e ) => _Parent.Close();
             _Parent.Shown += ( _s, _e ) => _Main.Show();
             return _Parent;
