@@ -224,9 +224,10 @@ namespace PhoenixCards.GUI
                 {
                     _PatientManager.Delete();
 
-                    // Only the label and the two menu items are reset here. The label text is what
-                    // the status-name click and the modify menu use to tell that no patient is
-                    // open.
+                    // The open patient's id becomes -1, so saving, photos and prescriptions no
+                    // longer target the deleted record. The label text is what the status-name
+                    // click and the modify menu use to tell that no patient is open.
+                    this.vPatientManager.IDPatient = -1;
                     this.tssl_Name.Text = "Session fermée";
                     this.tsMenu_Supprimer.Enabled = false;
                     this.tsMenu_Modification.Enabled = false;
@@ -331,9 +332,9 @@ namespace PhoenixCards.GUI
         private void Event_TextChanged(object sender, EventArgs e)
         {
             // vIsLoading starts true, and only the very first TextChanged after construction is
-            // swallowed. That first change is the card text set at the first patient selection.
-            // Every later change, including a later programmatic Text assignment, marks the card
-            // unsaved.
+            // swallowed. That first change is the card text set at the first patient selection;
+            // an empty card raises none, so the selection clears vIsLoading itself. Every later
+            // change, including a later programmatic Text assignment, marks the card unsaved.
             if ( this.vIsLoading )
             {
                 this.vIsLoading = false;
@@ -554,7 +555,7 @@ namespace PhoenixCards.GUI
             }
             else
             {
-                if (this.lv_Thumb.SelectedItems[0] != null)
+                if (this.lv_Thumb.SelectedItems.Count > 0)
                 {
                     // Double quotes inside the remark are doubled so the text stays one quoted
                     // literal in the statement.
@@ -605,8 +606,11 @@ namespace PhoenixCards.GUI
                         this.tspb_ProgressBar.PerformStep();
                         
                         // From here _Picture is the reduced copy. That copy is what the remark
-                        // dialog shows and what goes into the thumbnail list.
+                        // dialog shows and what goes into the thumbnail list. The full image is
+                        // released, which also frees the file.
+                        System.Drawing.Image _FullPicture = _Picture;
                         _Picture = global::Utils.ImageProcessing.ImageResizer.Resize((System.Drawing.Bitmap)_Picture, 10);
+                        _FullPicture.Dispose();
                         _MemoryStream = new System.IO.MemoryStream();
                         _Picture.Save(_MemoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
                         this.SqlManager.Parameters.Add("[_Thumb]", OleDbType.Binary).Value = _MemoryStream.ToArray();
@@ -1182,8 +1186,9 @@ namespace PhoenixCards.GUI
         {
             try
             {
-                // The return inside the try also skips everything after the catch. The debt,
-                // missed-meeting and photo code below therefore runs only when a patient is set.
+                // The return inside the try, like a failure caught below, also skips everything
+                // after the catch. The debt, missed-meeting and photo code below therefore runs
+                // only when the patient and its time card are loaded.
                 if (this.vPatientManager == null)
                 {
                     this.tssl_HasRdv.Text = "";
@@ -1230,6 +1235,7 @@ namespace PhoenixCards.GUI
             catch ( Exception _Ex )
             {
                 Log.Instance.Write(_Ex, this, LogType.Error);
+                return;
             }
             // The debt label is filled and then cleared when the debt is zero, so a zero debt
             // shows nothing.
@@ -1251,7 +1257,7 @@ namespace PhoenixCards.GUI
                 this.tssddb_MissedMeeting.Visible = true;
                 this.tssddb_MissedMeeting.Text = _MeetingMissed + " rendez-vous manqué(s)";
             }
-            // vIsLoading stays true until tb_FicheMed raises its first TextChanged. Until then the
+            // vIsLoading stays true until the first patient's card is set. Until then the
             // photo-count check is skipped entirely.
             if ( !this.vIsLoading )
             {
@@ -1317,6 +1323,7 @@ namespace PhoenixCards.GUI
 
             //Set cards
             this.tb_FicheMed.Text = _Card.Cards;
+            this.vIsLoading = false;
 
             //Set Previous
             this.vPreviousState[ 5 ] = _Card.Cards;
@@ -1507,7 +1514,7 @@ namespace PhoenixCards.GUI
         /// </summary>
         private string[] vPreviousState = new string[ 8 ];
         /// <summary>
-        /// Cleared by the first TextChanged of tb_FicheMed.
+        /// Cleared once the first patient's card is set in tb_FicheMed.
         /// </summary>
         private bool vIsLoading = true;
         private List<TabPage> vTabPage = new List<TabPage>();

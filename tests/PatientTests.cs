@@ -104,7 +104,8 @@ namespace PhoenixCards.Tests
         {
             Run( () =>
             {
-                int _ID = NewPatient( "Marie", "Curie", card: "Avant" );
+                // An empty card: the one change below is all that marks it unsaved.
+                int _ID = NewPatient( "Marie", "Curie" );
                 var _Main = Start();
                 Open( _Main, "Curie" );
                 Field<RichTextBox>( _Main, "tb_FicheMed" ).Text = "Après";

@@ -74,6 +74,10 @@ namespace PhoenixCards.Tests
                 Assert.Equal( "Avant", _Remarks.Text );
                 Click( _Main, "btn_PicModify" );
                 Assert.False( _Remarks.ReadOnly );
+                var _Thumb = Field<ListView>( _Main, "lv_Thumb" ).Items[ 0 ];
+                _Thumb.Selected = false;
+                Click( _Main, "btn_PicModify" );
+                _Thumb.Selected = true;
                 _Remarks.Text = "Il a dit \"aïe\"";
                 Click( _Main, "btn_PicModify" );
                 Assert.True( _Remarks.ReadOnly );
